@@ -26,6 +26,38 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// the table is built before its address is handed out.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetManager.AbiToProjectionVftablePtr;
+        /// <summary>
+        /// The managed-to-native calls: each calls its slot of the native object's table, with
+        /// the same slot numbers as the table that the static constructor below builds.
+        /// </summary>
+        public static void UpdateWidget(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetUpdateRequestOptions widgetUpdateRequestOptions) => global::WinRT.AbiCalls.Invoke(_obj, 6, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetUpdateRequestOptions.GetAbi(widgetUpdateRequestOptions));
+        /// <summary>
+        /// The ids come back as a length and a block of HSTRINGs, which are freed once read.
+        /// </summary>
+        public static unsafe string[] GetWidgetIds(global::WinRT.IObjectReference _obj)
+        {
+            int size;
+            nint data;
+            global::WinRT.AbiCalls.Invoke(_obj, 7, (nint)(&size), (nint)(&data));
+            return global::WinRT.AbiCalls.FromAbiArray(size, data, global::WinRT.MarshalString.FromAbi, global::WinRT.MarshalString.DisposeAbi);
+        }
+        public static unsafe global::Microsoft.Windows.Widgets.Providers.WidgetInfo GetWidgetInfo(global::WinRT.IObjectReference _obj, string widgetId)
+        {
+            nint info;
+            global::WinRT.AbiCalls.InvokeWithStrings(_obj, 8, new[] { widgetId }, (nint)(&info));
+            return global::ABI.Microsoft.Windows.Widgets.Providers.WidgetInfo.Attach(info)!;
+        }
+        /// <summary>
+        /// Each element of the returned block carries a reference that its WidgetInfo takes over.
+        /// </summary>
+        public static unsafe global::Microsoft.Windows.Widgets.Providers.WidgetInfo[] GetWidgetInfos(global::WinRT.IObjectReference _obj)
+        {
+            int size;
+            nint data;
+            global::WinRT.AbiCalls.Invoke(_obj, 9, (nint)(&size), (nint)(&data));
+            return global::WinRT.AbiCalls.FromAbiArray(size, data, info => global::ABI.Microsoft.Windows.Widgets.Providers.WidgetInfo.Attach(info)!, null);
+        }
+        public static void DeleteWidget(global::WinRT.IObjectReference _obj, string widgetId) => global::WinRT.AbiCalls.InvokeWithStrings(_obj, 10, new[] { widgetId });
     }
     [global::System.Runtime.InteropServices.DynamicInterfaceCastableImplementation]
     [global::System.Runtime.InteropServices.Guid("71cb10c0-671e-48e3-b995-207940397123")]
@@ -84,6 +116,62 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
                 global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__); return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
             }
             // Zero is S_OK. It is returned only when the managed call completed without throwing.
+            return 0;
+        }
+        /// <summary>
+        /// Slot 7: the ids go out as a length and a CoTaskMem block of HSTRINGs, which the caller
+        /// frees. Both out values are cleared first, so a failure hands the caller nothing.
+        /// </summary>
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_GetWidgetIds_1(nint thisPtr, int* __returnValueSize, nint* __returnValue)
+        {
+            *__returnValueSize = 0;
+            *__returnValue = 0;
+            try
+            {
+                *__returnValue = global::WinRT.AbiCalls.ToAbiArray(global::WinRT.ComWrappersSupport.FindObject<global::Microsoft.Windows.Widgets.Providers.IWidgetManager>(thisPtr).GetWidgetIds(), global::WinRT.MarshalString.FromManaged, __returnValueSize);
+            }
+            catch (global::System.Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__); return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+        /// <summary>
+        /// Slot 8: the id arrives as an HSTRING; the WidgetInfo goes out as a pointer with a
+        /// reference that the caller owns.
+        /// </summary>
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_GetWidgetInfo_2(nint thisPtr, nint widgetId, nint* __returnValue)
+        {
+            *__returnValue = 0;
+            try
+            {
+                *__returnValue = global::ABI.Microsoft.Windows.Widgets.Providers.WidgetInfo.FromManaged(global::WinRT.ComWrappersSupport.FindObject<global::Microsoft.Windows.Widgets.Providers.IWidgetManager>(thisPtr).GetWidgetInfo(global::WinRT.MarshalString.FromAbi(widgetId)));
+            }
+            catch (global::System.Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__); return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
+            return 0;
+        }
+        /// <summary>
+        /// Slot 9: the infos go out as a length and a CoTaskMem block of pointers, each with a
+        /// reference that the caller owns.
+        /// </summary>
+        [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(global::System.Runtime.CompilerServices.CallConvStdcall) })]
+        private static unsafe int Do_Abi_GetWidgetInfos_3(nint thisPtr, int* __returnValueSize, nint* __returnValue)
+        {
+            *__returnValueSize = 0;
+            *__returnValue = 0;
+            try
+            {
+                *__returnValue = global::WinRT.AbiCalls.ToAbiArray(global::WinRT.ComWrappersSupport.FindObject<global::Microsoft.Windows.Widgets.Providers.IWidgetManager>(thisPtr).GetWidgetInfos(), global::ABI.Microsoft.Windows.Widgets.Providers.WidgetInfo.FromManaged, __returnValueSize);
+            }
+            catch (global::System.Exception __exception__)
+            {
+                global::WinRT.ExceptionHelpers.SetErrorInfo(__exception__); return global::WinRT.ExceptionHelpers.GetHRForException(__exception__);
+            }
             return 0;
         }
         /// <summary>
@@ -146,6 +234,7 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// method slot is filled before the address is used.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetManager2.AbiToProjectionVftablePtr;
+        public static void SendMessageToContent(global::WinRT.IObjectReference _obj, string widgetId, string message) => global::WinRT.AbiCalls.InvokeWithStrings(_obj, 6, new[] { widgetId, message });
     }
     /// <summary>
     /// This attribute lets a wrapper that implements IDynamicInterfaceCastable be cast to
@@ -211,6 +300,12 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// before the address is returned.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetProvider.AbiToProjectionVftablePtr;
+        public static void CreateWidget(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetContext widgetContext) => global::WinRT.AbiCalls.Invoke(_obj, 6, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetContext.GetAbi(widgetContext));
+        public static void DeleteWidget(global::WinRT.IObjectReference _obj, string widgetId, string customState) => global::WinRT.AbiCalls.InvokeWithStrings(_obj, 7, new[] { widgetId, customState });
+        public static void OnActionInvoked(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetActionInvokedArgs actionInvokedArgs) => global::WinRT.AbiCalls.Invoke(_obj, 8, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetActionInvokedArgs.GetAbi(actionInvokedArgs));
+        public static void OnWidgetContextChanged(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetContextChangedArgs contextChangedArgs) => global::WinRT.AbiCalls.Invoke(_obj, 9, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetContextChangedArgs.GetAbi(contextChangedArgs));
+        public static void Activate(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetContext widgetContext) => global::WinRT.AbiCalls.Invoke(_obj, 10, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetContext.GetAbi(widgetContext));
+        public static void Deactivate(global::WinRT.IObjectReference _obj, string widgetId) => global::WinRT.AbiCalls.InvokeWithStrings(_obj, 11, new[] { widgetId });
     }
     /// <summary>
     /// The Guid attribute carries the interface id under which this IWidgetProvider contract is
@@ -407,6 +502,7 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// Reading the field first runs IWidgetProvider2's static constructor.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetProvider2.AbiToProjectionVftablePtr;
+        public static void OnCustomizationRequested(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetCustomizationRequestedArgs args) => global::WinRT.AbiCalls.Invoke(_obj, 6, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetCustomizationRequestedArgs.GetAbi(args));
     }
     /// <summary>
     /// Lets wrappers be cast to IWidgetProvider2 at run time, with this interface supplying the
@@ -466,6 +562,7 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// Triggers IWidgetProviderAnalytics's static constructor before the address is returned.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetProviderAnalytics.AbiToProjectionVftablePtr;
+        public static void OnAnalyticsInfoReported(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetAnalyticsInfoReportedArgs args) => global::WinRT.AbiCalls.Invoke(_obj, 6, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetAnalyticsInfoReportedArgs.GetAbi(args));
     }
     /// <summary>
     /// Enables dynamic casting of wrappers to IWidgetProviderAnalytics.
@@ -525,6 +622,7 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// Reading the field runs IWidgetProviderErrors's static constructor first.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetProviderErrors.AbiToProjectionVftablePtr;
+        public static void OnErrorInfoReported(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetErrorInfoReportedArgs args) => global::WinRT.AbiCalls.Invoke(_obj, 6, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetErrorInfoReportedArgs.GetAbi(args));
     }
     /// <summary>
     /// Enables dynamic casting of wrappers to IWidgetProviderErrors.
@@ -583,6 +681,7 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// Reading the field first runs IWidgetProviderMessage's static constructor.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetProviderMessage.AbiToProjectionVftablePtr;
+        public static void OnMessageReceived(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetMessageReceivedArgs args) => global::WinRT.AbiCalls.Invoke(_obj, 6, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetMessageReceivedArgs.GetAbi(args));
     }
     /// <summary>
     /// Enables dynamic casting of wrappers to IWidgetProviderMessage.
@@ -639,6 +738,7 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// Reading the field runs IWidgetResourceProvider's static constructor first.
         /// </summary>
         public static nint AbiToProjectionVftablePtr => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetResourceProvider.AbiToProjectionVftablePtr;
+        public static void OnResourceRequested(global::WinRT.IObjectReference _obj, global::Microsoft.Windows.Widgets.Providers.WidgetResourceRequestedArgs args) => global::WinRT.AbiCalls.Invoke(_obj, 6, global::ABI.Microsoft.Windows.Widgets.Providers.WidgetResourceRequestedArgs.GetAbi(args));
     }
     /// <summary>
     /// Enables dynamic casting of wrappers to IWidgetResourceProvider.
@@ -688,5 +788,70 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
         /// reference to the static helper.
         /// </summary>
         void global::Microsoft.Windows.Widgets.Providers.IWidgetResourceProvider.OnResourceRequested(global::Microsoft.Windows.Widgets.Providers.WidgetResourceRequestedArgs args) => global::ABI.Microsoft.Windows.Widgets.Providers.IWidgetResourceProviderMethods.OnResourceRequested(((global::WinRT.IWinRTObject)this).GetObjectReferenceForType(typeof(global::Microsoft.Windows.Widgets.Providers.IWidgetResourceProvider).TypeHandle), args);
+    }
+    /// <summary>
+    /// ABI helpers of the runtime classes: FromAbi takes a reference of its own to a native
+    /// pointer that the caller keeps, Attach takes over the caller's reference, GetAbi lends the
+    /// pointer for a call and FromManaged hands out a new reference.
+    /// </summary>
+    public static class WidgetContext
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetContext FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetContext? Attach(nint thisPtr) => thisPtr == 0 ? null : new(global::WinRT.IObjectReference.Attach(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetContext? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetActionInvokedArgs
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetActionInvokedArgs FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetActionInvokedArgs? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetContextChangedArgs
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetContextChangedArgs FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetContextChangedArgs? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetCustomizationRequestedArgs
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetCustomizationRequestedArgs FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetCustomizationRequestedArgs? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetAnalyticsInfoReportedArgs
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetAnalyticsInfoReportedArgs FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetAnalyticsInfoReportedArgs? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetErrorInfoReportedArgs
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetErrorInfoReportedArgs FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetErrorInfoReportedArgs? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetMessageReceivedArgs
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetMessageReceivedArgs FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetMessageReceivedArgs? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetResourceRequestedArgs
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetResourceRequestedArgs FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetResourceRequestedArgs? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetUpdateRequestOptions
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetUpdateRequestOptions FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static nint GetAbi(global::Microsoft.Windows.Widgets.Providers.WidgetUpdateRequestOptions? value) => value is null ? 0 : value._obj.ThisPtr;
+    }
+    public static class WidgetInfo
+    {
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetInfo FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
+        public static global::Microsoft.Windows.Widgets.Providers.WidgetInfo? Attach(nint thisPtr) => thisPtr == 0 ? null : new(global::WinRT.IObjectReference.Attach(thisPtr));
+        public static nint FromManaged(global::Microsoft.Windows.Widgets.Providers.WidgetInfo? value)
+        {
+            if (value is null)
+            {
+                return 0;
+            }
+            global::System.Runtime.InteropServices.Marshal.AddRef(value._obj.ThisPtr);
+            return value._obj.ThisPtr;
+        }
     }
 }
