@@ -51,6 +51,8 @@ namespace WinRT
 
         internal static List<(Type Implementation, Type Queried)> FindHelpers(Type projected)
         {
+            // A projection registers itself from its module initializer: make sure it has run.
+            RuntimeHelpers.RunModuleConstructor(projected.Module.ModuleHandle);
             lock (Helpers)
             {
                 return Helpers.FindAll(h => h.Projected == projected).ConvertAll(h => (h.Implementation, h.Queried));
