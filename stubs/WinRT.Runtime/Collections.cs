@@ -73,13 +73,7 @@ namespace ABI.System.Collections.Generic
                 return true;
             }
 
-            bool IDictionary<K, V>.TryGetValue(K key, out V value)
-            {
-                IObjectReference map = Map(this);
-                bool found = _hasKey(map, key);
-                value = found ? _lookup(map, key) : default!;
-                return found;
-            }
+            bool IDictionary<K, V>.TryGetValue(K key, out V value) => IReadOnlyDictionaryMethods<K, KAbi, V, VAbi>.TryGetValue(Map(this), _hasKey, _lookup, key, out value);
 
             int ICollection<KeyValuePair<K, V>>.Count => IEnumerableMethods<KeyValuePair<K, V>, nint>.Count(this);
 
@@ -107,6 +101,14 @@ namespace ABI.System.Collections.Generic
             ComWrappersSupport.RegisterHelper(typeof(IReadOnlyCollection<KeyValuePair<K, V>>), typeof(Impl), typeof(IReadOnlyDictionary<K, V>));
         }
 
+        // A lookup that first asks whether the key is there, for a map or a view.
+        internal static bool TryGetValue(IObjectReference obj, delegate*<IObjectReference, K, bool> hasKey, delegate*<IObjectReference, K, V> lookup, K key, out V value)
+        {
+            bool found = hasKey(obj, key);
+            value = found ? lookup(obj, key) : default!;
+            return found;
+        }
+
         [DynamicInterfaceCastableImplementation]
         internal interface Impl : IReadOnlyDictionary<K, V>
         {
@@ -116,13 +118,7 @@ namespace ABI.System.Collections.Generic
 
             bool IReadOnlyDictionary<K, V>.ContainsKey(K key) => _hasKey(View(this), key);
 
-            bool IReadOnlyDictionary<K, V>.TryGetValue(K key, out V value)
-            {
-                IObjectReference view = View(this);
-                bool found = _hasKey(view, key);
-                value = found ? _lookup(view, key) : default!;
-                return found;
-            }
+            bool IReadOnlyDictionary<K, V>.TryGetValue(K key, out V value) => IReadOnlyDictionaryMethods<K, KAbi, V, VAbi>.TryGetValue(View(this), _hasKey, _lookup, key, out value);
 
             int IReadOnlyCollection<KeyValuePair<K, V>>.Count => IEnumerableMethods<KeyValuePair<K, V>, nint>.Count(this);
         }
