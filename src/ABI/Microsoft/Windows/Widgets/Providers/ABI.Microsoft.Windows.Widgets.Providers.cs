@@ -842,7 +842,6 @@ namespace ABI.Microsoft.Windows.Widgets.Providers
     }
     public static class WidgetInfo
     {
-        public static global::Microsoft.Windows.Widgets.Providers.WidgetInfo FromAbi(nint thisPtr) => thisPtr == 0 ? null! : new(global::WinRT.IObjectReference.FromAbi(thisPtr));
         public static global::Microsoft.Windows.Widgets.Providers.WidgetInfo? Attach(nint thisPtr) => thisPtr == 0 ? null : new(global::WinRT.IObjectReference.Attach(thisPtr));
         public static nint FromManaged(global::Microsoft.Windows.Widgets.Providers.WidgetInfo? value)
         {
