@@ -74,7 +74,15 @@ namespace WidgetsHost
         public void CreateWidget(string widgetId, string definitionId, WidgetSize size)
         {
             Widgets[widgetId] = new Widget { DefinitionId = definitionId, Size = size };
-            WidgetProvider.CreateWidget(Context(widgetId));
+            try
+            {
+                WidgetProvider.CreateWidget(Context(widgetId));
+            }
+            catch
+            {
+                Widgets.Remove(widgetId);
+                throw;
+            }
         }
 
         public void DeleteWidget(string widgetId)

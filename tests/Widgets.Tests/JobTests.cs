@@ -202,6 +202,7 @@ namespace Widgets.Tests
             var host = new WidgetsService(new WidgetProvider());
             var fromProvider = Assert.Throws<InvalidOperationException>(() => host.CreateWidget("w1", "Broken", WidgetSize.Small));
             Assert.Equal("cannot create", fromProvider.Message);
+            Assert.Empty(host.WidgetManager.GetWidgetIds());
 
             var fromHost = Assert.Throws<ArgumentException>(() => host.WidgetManager.GetWidgetInfo("missing"));
             Assert.Equal(unchecked((int)0x80070057), fromHost.HResult);
