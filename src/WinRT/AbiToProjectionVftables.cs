@@ -20,7 +20,7 @@ namespace WinRT
         /// runs, so registration comes before any marshaling that needs these types.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
-        public static void InitalizeProjection()
+        public static void InitializeProjection()
         {
             ComWrappersSupport.RegisterProjectionAssembly(typeof(ProjectionInitializer).Assembly);
         }
